@@ -1,0 +1,56 @@
+using CapaDatos;
+using System.Data;
+
+namespace CapaNegocio            
+{
+    public class ClienteCN
+    {
+        public ClienteCN()
+        {
+        }
+
+        public static string ClienteInsertarCN(ClienteCD VaroF)
+        {
+            ClienteCD VarCDC = new ClienteCD();
+            return VarCDC.ClienteInsertarCD(VaroF);
+        }
+
+        public static string ClienteEliminarCN(int li_id)
+        {
+            ClienteCD VarCDC = new ClienteCD();
+            return VarCDC.ClienteEliminarCD(li_id);
+        }
+        
+
+        public static DataTable ClienteListarCN()
+        {
+            ClienteCD VarCDC = new ClienteCD();
+            return VarCDC.ClienteListarCD();
+        }
+
+        public static DataTable TipoDocListarCN()
+        {
+            ClienteCD VarCDC = new ClienteCD();
+            return VarCDC.TipoDocListarCD();
+        }
+
+        public static string ClienteActualizarCN(ClienteCD VaroF)
+        {
+            ClienteCD VarCDC = new ClienteCD();
+            return VarCDC.ClienteActualizarCD(VaroF);
+        }
+
+        public static DataTable GiroNegociocListarCN()
+        {
+            ClienteCD VarCDC = new ClienteCD();
+            return VarCDC.GiroNegociocListarCD();
+        }
+
+        public static DataTable TipoEmpresacListarCN()
+        {
+            ClienteCD VarCDC = new ClienteCD();
+            return VarCDC.TipoEmpresacListarCD();
+        }
+
+    }
+}
