@@ -8,32 +8,32 @@ namespace CapaNegocio
         public OperacionCN()
         { }
 
-        public static string OperacionInsertarCN(OperqacionCD VaroF)
+        public static string OperacionInsertarCN(OperacionCD VaroF)
         {
-            OperqacionCD VarCDC = new OperqacionCD();
+            OperacionCD VarCDC = new OperacionCD();
             return VarCDC.OperacionInsertarCD(VaroF);
         }
 
         public static DataTable TipoOperacionListarCN()
         {
-            OperqacionCD VarCDC = new OperqacionCD();
+            OperacionCD VarCDC = new OperacionCD();
             return VarCDC.TipoOperacionListarCD();
         }
 
         public static int EsOfertanteCN(string VarUsuario)
         {
-            OperqacionCD VarCDC = new OperqacionCD();
+            OperacionCD VarCDC = new OperacionCD();
             return VarCDC.EsOfertanteCD(VarUsuario);
         }
 
         public static int EsDemandanteCN(string VarUsuario)
         {
-            OperqacionCD VarCDC = new OperqacionCD();
+            OperacionCD VarCDC = new OperacionCD();
             return VarCDC.EsDemandanteCD(VarUsuario);
         }
         public static int EsAdministradorCN(string VarUsuario)
         {
-            OperqacionCD VarCDC = new OperqacionCD();
+            OperacionCD VarCDC = new OperacionCD();
             return VarCDC.EsAdministradorCD(VarUsuario);
         }
     }

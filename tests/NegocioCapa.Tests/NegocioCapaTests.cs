@@ -80,9 +80,9 @@ public class NegocioCapaTests
     public void OperacionesYConsultaProyectada()
     {
         LocalInsertarCN(new LocalComercialCD { Direccion = "A" });
-        OperacionInsertarCN(new OperqacionCD { TipoInmueble = "Local", IdInmueble = 1, FechaInicio = "2026-01-01", FechaFin = "2026-06-30" });
-        OperacionInsertarCN(new OperqacionCD { TipoInmueble = "Local", IdInmueble = 1, FechaInicio = "2027-01-01" });
-        OperacionInsertarCN(new OperqacionCD { TipoInmueble = "Oficina", IdInmueble = 1, FechaInicio = "2025-01-01" });
+        OperacionInsertarCN(new OperacionCD { TipoInmueble = "Local", IdInmueble = 1, FechaInicio = "2026-01-01", FechaFin = "2026-06-30" });
+        OperacionInsertarCN(new OperacionCD { TipoInmueble = "Local", IdInmueble = 1, FechaInicio = "2027-01-01" });
+        OperacionInsertarCN(new OperacionCD { TipoInmueble = "Oficina", IdInmueble = 1, FechaInicio = "2025-01-01" });
         Assert.Equal("1|1|", Lista("Id", ConsultaProyectadaCN("ConsultaLocal", "2025-06-01", "", ""), ConsultaProyectadaCN("ConsultaLocal", "2026-07-01", "", ""), ConsultaProyectadaCN("ConsultaLocal", "2027-06-01", "", "")));
     }
 

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace CapaDatos
 {
-    public class OperqacionCD
+    public class OperacionCD
     {
         public int Id { get; set; }
         public int IdTipoOperacion { get; set; }
@@ -13,7 +13,7 @@ namespace CapaDatos
         public string FechaInicio { get; set; }
         public string FechaFin { get; set; }
 
-        public string OperacionInsertarCD(OperqacionCD VaroF) => Conexion.Insertar("Operacion", VaroF);
+        public string OperacionInsertarCD(OperacionCD VaroF) => Conexion.Insertar("Operacion", VaroF);
         public DataTable TipoOperacionListarCD() => Conexion.Listar("SELECT * FROM TipoOperacion");
         public int EsOfertanteCD(string VarUsuario) => EsPerfil(VarUsuario, "Ofertante");
         public int EsDemandanteCD(string VarUsuario) => EsPerfil(VarUsuario, "Demandante");
