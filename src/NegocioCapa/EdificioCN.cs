@@ -32,7 +32,7 @@ namespace CapaNegocio
             return VarED.LugarNombreIdCD(ls_des);
         }
 
-        public static DataTable EdificioLisatrCN()
+        public static DataTable EdificioListarCN()
         {
             EdificioCD VarED = new EdificioCD();
             return VarED.EdificioListarCD();

@@ -31,7 +31,7 @@ public class NegocioCapaTests
     public void Edificios()
     {
         EdificioInsertarCN(new EdificioCD { Nombre = "A" }, "1");
-        Assert.Equal("1|Ascensor|2", Lista("Id", EdificioLisatrCN()) + "|" + Lista("Descripcion", EdificioParametrosListarCN(1)) + "|" + LugarNombreIdCN("San Isidro") + LugarNombreIdCN("Lima"));
+        Assert.Equal("1|Ascensor|2", Lista("Id", EdificioListarCN()) + "|" + Lista("Descripcion", EdificioParametrosListarCN(1)) + "|" + LugarNombreIdCN("San Isidro") + LugarNombreIdCN("Lima"));
     }
 
     [Fact]
