@@ -20,7 +20,7 @@ namespace CapaNegocio
             return VarCDC.LocalEliminarCD(li_id);
         }
 
-        public static string OficinaActualizarCN(LocalComercialCD VaroF)
+        public static string LocalActualizarCN(LocalComercialCD VaroF)
         {
             LocalComercialCD VarCDC = new LocalComercialCD();
             return VarCDC.LocalActualizarCD(VaroF);

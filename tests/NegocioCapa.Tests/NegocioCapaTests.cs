@@ -49,7 +49,7 @@ public class NegocioCapaTests
     public void LocalesComerciales()
     {
         LocalInsertarCN(new LocalComercialCD { Direccion = "A" });
-        OficinaActualizarCN(new LocalComercialCD { Id = 1, Direccion = "B" });
+        LocalActualizarCN(new LocalComercialCD { Id = 1, Direccion = "B" });
         LocalParametroInsertarCN(1, 3, 1, 50);
         LocalRubroInsertarCN(1, 2);
         Assert.Equal("B|Deposito|Farmacia", Lista("Direccion", LocalListarCN()) + "|" + Lista("Descripcion", LocalParametroListarCN(1), LocalRubroListarCN(1)));
