@@ -18,7 +18,7 @@ namespace CapaDatos
         public string ClienteEliminarCD(int li_id) => Conexion.Ejecutar("DELETE FROM Cliente WHERE Id = @p0", li_id);
         public DataTable ClienteListarCD() => Conexion.Listar("SELECT * FROM Cliente");
         public DataTable TipoDocListarCD() => Conexion.Listar("SELECT * FROM TipoDoc");
-        public DataTable GiroNegociocListarCD() => Conexion.Listar("SELECT * FROM GiroNegocio");
-        public DataTable TipoEmpresacListarCD() => Conexion.Listar("SELECT * FROM TipoEmpresa");
+        public DataTable GiroNegocioListarCD() => Conexion.Listar("SELECT * FROM GiroNegocio");
+        public DataTable TipoEmpresaListarCD() => Conexion.Listar("SELECT * FROM TipoEmpresa");
     }
 }

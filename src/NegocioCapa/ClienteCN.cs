@@ -40,16 +40,16 @@ namespace CapaNegocio
             return VarCDC.ClienteActualizarCD(VaroF);
         }
 
-        public static DataTable GiroNegociocListarCN()
+        public static DataTable GiroNegocioListarCN()
         {
             ClienteCD VarCDC = new ClienteCD();
-            return VarCDC.GiroNegociocListarCD();
+            return VarCDC.GiroNegocioListarCD();
         }
 
-        public static DataTable TipoEmpresacListarCN()
+        public static DataTable TipoEmpresaListarCN()
         {
             ClienteCD VarCDC = new ClienteCD();
-            return VarCDC.TipoEmpresacListarCD();
+            return VarCDC.TipoEmpresaListarCD();
         }
 
     }
