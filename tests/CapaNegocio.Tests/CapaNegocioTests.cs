@@ -10,9 +10,9 @@ using static CapaNegocio.OficinaCN;
 using static CapaNegocio.OperacionCN;
 using static CapaNegocio.TerrenoCN;
 
-public class NegocioCapaTests
+public class CapaNegocioTests
 {
-    public NegocioCapaTests() => Conexion.Cn = "Data Source=" + Path.GetTempFileName();
+    public CapaNegocioTests() => Conexion.Cn = "Data Source=" + Path.GetTempFileName();
 
     private static string Lista(string ls_columna, params DataTable[] lo_tablas) => string.Join("|", lo_tablas.Select(VarTabla => string.Join(",", VarTabla.AsEnumerable().Select(VarFila => VarFila[ls_columna]))));
 
